@@ -18,7 +18,8 @@ namespace MedicineLabels
 		private string sm9KL2ok1rdJY, Rda2g4Nt7, Az5gx6tZxnB3, cy, Cc1xdE, cz, w_8ScCm1X6agyK, db, dd, Hid6pN1;
 		private string ny8L5Njxwk7, ma9Ai2RzqTr, cs, gBp86c, Nkg2bE5fT, tx9Zo7RgdT, ct, dt8Md, mJt6ps1DSfk0e7, bb0CKn;
 		private int Kjd02kPosMm4;
-		internal readonly TextBox[] names, doses, strengths, times, totals, notes = new TextBox[10];
+		internal readonly TextBox[] names, doses, strengths, times, totals;
+		internal readonly TextBox[] notes = new TextBox[10];
 		internal readonly ComboBox[] ways = new ComboBox[10], units = new ComboBox[10];
 		internal readonly PrintDocument printDocument = new PrintDocument();
 		internal readonly Button printButton = new Button { Text = "Cetak" };

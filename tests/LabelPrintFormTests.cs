@@ -69,19 +69,16 @@ public class LabelPrintFormTests
 		}
 		string[] pages = text.Split('\f');
 		Assert.Equal(4, pages.Length);
-		Assert.All(pages.Take(3), page => Assert.Contains("NAMA : Ali bin Abu", page));
-		Assert.Contains("Paracetamol", pages[0]);
-		Assert.Contains("Makan 1 ½ biji 3 kali sehari", pages[0]);
-		Assert.Contains("Selepas makan", pages[0]);
-		Assert.Contains("Jumlah: 30", pages[0]);
-		Assert.Contains("Sirap Batuk", pages[1]);
-		Assert.Contains("Minum 5ml 3 kali sehari", pages[1]);
-		Assert.Contains("Goncang dahulu", pages[1]);
-		Assert.Contains("Jumlah: 100ml", pages[1]);
-		Assert.Contains("Krim Kulit", pages[2]);
-		Assert.Contains("Sapu 2 kali sehari", pages[2]);
-		Assert.Contains("Luaran sahaja", pages[2]);
-		Assert.Contains("Jumlah: 1 tiub", pages[2]);
+		string[][] labels =
+		{
+			new[] { "Paracetamol", "Makan 1 ½ biji 3 kali sehari", "Selepas makan", "Jumlah: 30" },
+			new[] { "Sirap Batuk", "Minum 5ml 3 kali sehari", "Goncang dahulu", "Jumlah: 100ml" },
+			new[] { "Krim Kulit", "Sapu 2 kali sehari", "Luaran sahaja", "Jumlah: 1 tiub" },
+		};
+		for (int i = 0; i < labels.Length; i++)
+		{
+			Assert.All(labels[i].Append("NAMA : Ali bin Abu"), line => Assert.Contains(line, pages[i]));
+		}
 	}
 
 	[Fact]
