@@ -13,37 +13,38 @@ namespace MedicineLabels
 		{
 			double baseHeight = 188.9763779527559;
 			double baseWidth = 307.0866141732284;
-			double scaleY = (Conversions.ToDouble(aer.Text) - 2.0) / 25.4 * 100.0 / baseHeight;
-			double scaleX = (Conversions.ToDouble(Fgt90kDec.Text) - 2.0) / 25.4 * 100.0 / baseWidth;
-			double scale = (scaleY + scaleX) / 2.0;
-			string header = cc4A1Kmpgp0R8.Text;
-			bool lastItem = false;
-			var normalSize = (float)Math.Round(8.0 * scale);
-			var largeSize = (float)Math.Round(13.0 * scale);
-			var warningSize = (float)Math.Round(6.0 * scale);
-			var smallSize = (float)Math.Round(5.0 * scale);
-			Font italicFont = new Font("Arial", normalSize, FontStyle.Italic);
-			Font boldFont = new Font("Arial", normalSize, FontStyle.Bold);
-			Font largeFont = new Font("Arial", largeSize, FontStyle.Bold);
-			Font warningFont = new Font("Arial", warningSize, FontStyle.Bold);
-			Font smallFont = new Font("Arial", smallSize, FontStyle.Bold);
 			StringFormat leftFormat = new StringFormat();
 			StringFormat centerFormat = new StringFormat();
-			leftFormat.Alignment = StringAlignment.Near;
-			centerFormat.Alignment = StringAlignment.Center;
-			Rectangle borderBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(5.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(178.0 * scaleY));
-			Rectangle nameBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(20.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(45.0 * scaleY));
-			Rectangle dateBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(45.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(20.0 * scaleY));
-			Rectangle medicineBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(68.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(25.0 * scaleY));
-			Rectangle doseFrame = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(96.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(27.0 * scaleY));
-			Rectangle doseBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(100.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(20.0 * scaleY));
-			Rectangle noteFrame = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(123.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(40.0 * scaleY));
-			Rectangle noteBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(130.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(30.0 * scaleY));
-			Rectangle totalBox = new Rectangle((int)Math.Round(201.0 * scaleX), (int)Math.Round(167.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(12.0 * scaleY));
-			Rectangle controlledBox = new Rectangle((int)Math.Round(10.0 * scaleX), (int)Math.Round(169.0 * scaleY), (int)Math.Round(100.0 * scaleX), (int)Math.Round(12.0 * scaleY));
-			Rectangle keepAwayBox = new Rectangle((int)Math.Round(110.0 * scaleX), (int)Math.Round(166.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(14.0 * scaleY));
+			Font italicFont = null, boldFont = null, largeFont = null, warningFont = null, smallFont = null;
 			try
 			{
+				double scaleY = (Conversions.ToDouble(aer.Text) - 2.0) / 25.4 * 100.0 / baseHeight;
+				double scaleX = (Conversions.ToDouble(Fgt90kDec.Text) - 2.0) / 25.4 * 100.0 / baseWidth;
+				double scale = (scaleY + scaleX) / 2.0;
+				string header = cc4A1Kmpgp0R8.Text;
+				bool lastItem = false;
+				var normalSize = (float)Math.Round(8.0 * scale);
+				var largeSize = (float)Math.Round(13.0 * scale);
+				var warningSize = (float)Math.Round(6.0 * scale);
+				var smallSize = (float)Math.Round(5.0 * scale);
+				italicFont = new Font("Arial", normalSize, FontStyle.Italic);
+				boldFont = new Font("Arial", normalSize, FontStyle.Bold);
+				largeFont = new Font("Arial", largeSize, FontStyle.Bold);
+				warningFont = new Font("Arial", warningSize, FontStyle.Bold);
+				smallFont = new Font("Arial", smallSize, FontStyle.Bold);
+				leftFormat.Alignment = StringAlignment.Near;
+				centerFormat.Alignment = StringAlignment.Center;
+				Rectangle borderBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(5.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(178.0 * scaleY));
+				Rectangle nameBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(20.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(45.0 * scaleY));
+				Rectangle dateBox = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(45.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(20.0 * scaleY));
+				Rectangle medicineBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(68.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(25.0 * scaleY));
+				Rectangle doseFrame = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(96.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(27.0 * scaleY));
+				Rectangle doseBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(100.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(20.0 * scaleY));
+				Rectangle noteFrame = new Rectangle((int)Math.Round(6.0 * scaleX), (int)Math.Round(123.0 * scaleY), (int)Math.Round(295.0 * scaleX), (int)Math.Round(40.0 * scaleY));
+				Rectangle noteBox = new Rectangle((int)Math.Round(8.0 * scaleX), (int)Math.Round(130.0 * scaleY), (int)Math.Round(290.0 * scaleX), (int)Math.Round(30.0 * scaleY));
+				Rectangle totalBox = new Rectangle((int)Math.Round(201.0 * scaleX), (int)Math.Round(167.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(12.0 * scaleY));
+				Rectangle controlledBox = new Rectangle((int)Math.Round(10.0 * scaleX), (int)Math.Round(169.0 * scaleY), (int)Math.Round(100.0 * scaleX), (int)Math.Round(12.0 * scaleY));
+				Rectangle keepAwayBox = new Rectangle((int)Math.Round(110.0 * scaleX), (int)Math.Round(166.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(14.0 * scaleY));
 				if (adh.Text == "")
 				{
 					e.HasMorePages = false;
@@ -385,6 +386,16 @@ namespace MedicineLabels
 			catch (Exception ex)
 			{
 				Interaction.MsgBox(ex.Message, MsgBoxStyle.OkCancel, "Print Error");
+			}
+			finally
+			{
+				italicFont?.Dispose();
+				boldFont?.Dispose();
+				largeFont?.Dispose();
+				warningFont?.Dispose();
+				smallFont?.Dispose();
+				leftFormat.Dispose();
+				centerFormat.Dispose();
 			}
 		}
 
