@@ -9,7 +9,7 @@ namespace MedicineLabels
 {
 	public partial class LabelPrintForm : Form
 	{
-		private void Bet1aP8rA2q(object sender, PrintPageEventArgs e)
+		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
 			double baseHeight = 188.9763779527559;
 			double baseWidth = 307.0866141732284;
@@ -18,10 +18,10 @@ namespace MedicineLabels
 			Font italicFont = null, boldFont = null, largeFont = null, warningFont = null, smallFont = null;
 			try
 			{
-				double scaleY = (Conversions.ToDouble(aer.Text) - 2.0) / 25.4 * 100.0 / baseHeight;
-				double scaleX = (Conversions.ToDouble(Fgt90kDec.Text) - 2.0) / 25.4 * 100.0 / baseWidth;
+				double scaleY = (Conversions.ToDouble(labelHeightTextBox.Text) - 2.0) / 25.4 * 100.0 / baseHeight;
+				double scaleX = (Conversions.ToDouble(labelWidthTextBox.Text) - 2.0) / 25.4 * 100.0 / baseWidth;
 				double scale = (scaleY + scaleX) / 2.0;
-				string header = cc4A1Kmpgp0R8.Text;
+				string header = headerTextBox.Text;
 				bool lastItem = false;
 				var normalSize = (float)Math.Round(8.0 * scale);
 				var largeSize = (float)Math.Round(13.0 * scale);
@@ -45,7 +45,7 @@ namespace MedicineLabels
 				Rectangle totalBox = new Rectangle((int)Math.Round(201.0 * scaleX), (int)Math.Round(167.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(12.0 * scaleY));
 				Rectangle controlledBox = new Rectangle((int)Math.Round(10.0 * scaleX), (int)Math.Round(169.0 * scaleY), (int)Math.Round(100.0 * scaleX), (int)Math.Round(12.0 * scaleY));
 				Rectangle keepAwayBox = new Rectangle((int)Math.Round(110.0 * scaleX), (int)Math.Round(166.0 * scaleY), (int)Math.Round(75.0 * scaleX), (int)Math.Round(14.0 * scaleY));
-				if (adh.Text == "")
+				if (medicineTextBox1.Text == "")
 				{
 					e.HasMorePages = false;
 					return;
@@ -60,288 +60,288 @@ namespace MedicineLabels
 				e.Graphics.DrawRectangle(Pens.White, noteBox);
 				e.Graphics.DrawRectangle(Pens.White, totalBox);
 				e.Graphics.DrawString(header, italicFont, Brushes.Black, borderBox, centerFormat);
-				e.Graphics.DrawString("NAMA : " + aaw.Text, boldFont, Brushes.Black, nameBox, leftFormat);
-				e.Graphics.DrawString("TARIKH : " + Dx0_zQs9py1.Value.ToString("dd MMMM yyyy"), boldFont, Brushes.Black, dateBox, leftFormat);
-				switch (Kjd02kPosMm4)
+				e.Graphics.DrawString("NAMA : " + patientNameTextBox.Text, boldFont, Brushes.Black, nameBox, leftFormat);
+				e.Graphics.DrawString("TARIKH : " + datePicker.Value.ToString("dd MMMM yyyy"), boldFont, Brushes.Black, dateBox, leftFormat);
+				switch (labelNumber)
 				{
 					case 1:
 					{
-						if (Bew60Cw.Text == "")
+						if (medicineTextBox2.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (ky4Z8jMsE1.Contains("Minum ") & sm9KL2ok1rdJY.Contains("ml"))
+						if (way1.Contains("Minum ") & unit1.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(acb.Text) / Conversions.ToDouble(abx.Text);
+							double amount = Conversions.ToDouble(doseTextBox1.Text) / Conversions.ToDouble(strengthTextBox1.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (ky4Z8jMsE1.Contains("Sapu "))
+						else if (way1.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(acb.Text) / Conversions.ToDouble(abx.Text);
+							double amount = Conversions.ToDouble(doseTextBox1.Text) / Conversions.ToDouble(strengthTextBox1.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(adh.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						if (!string.IsNullOrEmpty(ky4Z8jMsE1) | !string.IsNullOrEmpty(sm9KL2ok1rdJY))
+						e.Graphics.DrawString(medicineTextBox1.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						if (!string.IsNullOrEmpty(way1) | !string.IsNullOrEmpty(unit1))
 						{
-							e.Graphics.DrawString(ky4Z8jMsE1 + dose + sm9KL2ok1rdJY + aca.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+							e.Graphics.DrawString(way1 + dose + unit1 + timesTextBox1.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
 						}
-						e.Graphics.DrawString(ny8L5Njxwk7, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + abz.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(note1, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox1.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 2:
 					{
-						if (adi.Text == "")
+						if (medicineTextBox3.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (ip3TX2pdc.Contains("Minum ") & Rda2g4Nt7.Contains("ml"))
+						if (way2.Contains("Minum ") & unit2.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(gj0ZE.Text) / Conversions.ToDouble(yTc4ns8F6pXpq.Text);
+							double amount = Conversions.ToDouble(doseTextBox2.Text) / Conversions.ToDouble(strengthTextBox2.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (ip3TX2pdc.Contains("Sapu "))
+						else if (way2.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(gj0ZE.Text) / Conversions.ToDouble(yTc4ns8F6pXpq.Text);
+							double amount = Conversions.ToDouble(doseTextBox2.Text) / Conversions.ToDouble(strengthTextBox2.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(Bew60Cw.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(ip3TX2pdc + dose + Rda2g4Nt7 + Ls3sa.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(ma9Ai2RzqTr, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + db5W0rFcya6Yg.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox2.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way2 + dose + unit2 + timesTextBox2.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note2, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox2.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 3:
 					{
-						if (ex0RSfp17MymXd.Text == "")
+						if (medicineTextBox4.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (gKs45jMbke.Contains("Minum ") & Az5gx6tZxnB3.Contains("ml"))
+						if (way3.Contains("Minum ") & unit3.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(Jke5to1M.Text) / Conversions.ToDouble(adj.Text);
+							double amount = Conversions.ToDouble(doseTextBox3.Text) / Conversions.ToDouble(strengthTextBox3.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (gKs45jMbke.Contains("Sapu "))
+						else if (way3.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(Jke5to1M.Text) / Conversions.ToDouble(adj.Text);
+							double amount = Conversions.ToDouble(doseTextBox3.Text) / Conversions.ToDouble(strengthTextBox3.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(adi.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(gKs45jMbke + dose + Az5gx6tZxnB3 + Leg8dw5H.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(cs, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + Fe5bo3EwNa1e2f.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox3.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way3 + dose + unit3 + timesTextBox3.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note3, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox3.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 4:
 					{
-						if (pd0JQ.Text == "")
+						if (medicineTextBox5.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (cx.Contains("Minum ") & cy.Contains("ml"))
+						if (way4.Contains("Minum ") & unit4.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(Gyf7o2Aznx9Ng.Text) / Conversions.ToDouble(jLk6_r2TfYq9dz.Text);
+							double amount = Conversions.ToDouble(doseTextBox4.Text) / Conversions.ToDouble(strengthTextBox4.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (cx.Contains("Sapu "))
+						else if (way4.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(Gyf7o2Aznx9Ng.Text) / Conversions.ToDouble(jLk6_r2TfYq9dz.Text);
+							double amount = Conversions.ToDouble(doseTextBox4.Text) / Conversions.ToDouble(strengthTextBox4.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(ex0RSfp17MymXd.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(cx + dose + cy + yg3M6cBmE7isfL.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(gBp86c, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + mf1EYw.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox4.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way4 + dose + unit4 + timesTextBox4.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note4, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox4.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 5:
 					{
-						if (Nep1c5zR.Text == "")
+						if (medicineTextBox6.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (Tn6n3.Contains("Minum ") & Cc1xdE.Contains("ml"))
+						if (way5.Contains("Minum ") & unit5.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(Wca7cX2gf0fH.Text) / Conversions.ToDouble(aci.Text);
+							double amount = Conversions.ToDouble(doseTextBox5.Text) / Conversions.ToDouble(strengthTextBox5.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (Tn6n3.Contains("Sapu "))
+						else if (way5.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(Wca7cX2gf0fH.Text) / Conversions.ToDouble(aci.Text);
+							double amount = Conversions.ToDouble(doseTextBox5.Text) / Conversions.ToDouble(strengthTextBox5.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(pd0JQ.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(Tn6n3 + dose + Cc1xdE + cx0DkXj6nw4R.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(Nkg2bE5fT, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + qJi1Rw8m0BcmP.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox5.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way5 + dose + unit5 + timesTextBox5.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note5, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox5.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 6:
 					{
-						if (adg.Text == "")
+						if (medicineTextBox7.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (pFg1Z6ei3no.Contains("Minum ") & cz.Contains("ml"))
+						if (way6.Contains("Minum ") & unit6.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(acn.Text) / Conversions.ToDouble(acj.Text);
+							double amount = Conversions.ToDouble(doseTextBox6.Text) / Conversions.ToDouble(strengthTextBox6.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (pFg1Z6ei3no.Contains("Sapu "))
+						else if (way6.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(acn.Text) / Conversions.ToDouble(acj.Text);
+							double amount = Conversions.ToDouble(doseTextBox6.Text) / Conversions.ToDouble(strengthTextBox6.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(Nep1c5zR.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(pFg1Z6ei3no + dose + cz + Ei1orMe53y_PW.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(tx9Zo7RgdT, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + Cf3mq9Jc.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox6.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way6 + dose + unit6 + timesTextBox6.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note6, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox6.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 7:
 					{
-						if (adk.Text == "")
+						if (medicineTextBox8.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (da.Contains("Minum ") & w_8ScCm1X6agyK.Contains("ml"))
+						if (way7.Contains("Minum ") & unit7.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(aco.Text) / Conversions.ToDouble(nKf5qe1AEbf7_.Text);
+							double amount = Conversions.ToDouble(doseTextBox7.Text) / Conversions.ToDouble(strengthTextBox7.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (da.Contains("Sapu "))
+						else if (way7.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(aco.Text) / Conversions.ToDouble(nKf5qe1AEbf7_.Text);
+							double amount = Conversions.ToDouble(doseTextBox7.Text) / Conversions.ToDouble(strengthTextBox7.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(adg.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(da + dose + w_8ScCm1X6agyK + acq.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(ct, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + act.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox7.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way7 + dose + unit7 + timesTextBox7.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note7, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox7.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 8:
 					{
-						if (Bq6jg.Text == "")
+						if (medicineTextBox9.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (D_j3f1B.Contains("Minum ") & db.Contains("ml"))
+						if (way8.Contains("Minum ") & unit8.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(Fiy8z3gC1Qqqa.Text) / Conversions.ToDouble(bLy4d8DnJc5.Text);
+							double amount = Conversions.ToDouble(doseTextBox8.Text) / Conversions.ToDouble(strengthTextBox8.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (D_j3f1B.Contains("Sapu "))
+						else if (way8.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(Fiy8z3gC1Qqqa.Text) / Conversions.ToDouble(bLy4d8DnJc5.Text);
+							double amount = Conversions.ToDouble(doseTextBox8.Text) / Conversions.ToDouble(strengthTextBox8.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(adk.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(D_j3f1B + dose + db + jp4P1fJqQ6rpm.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(dt8Md, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + acu.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox8.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way8 + dose + unit8 + timesTextBox8.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note8, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox8.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 					case 9:
 					{
-						if (Xr4zi3Lj.Text == "")
+						if (medicineTextBox10.Text == "")
 						{
-							Kjd02kPosMm4 += 1;
+							labelNumber += 1;
 							e.HasMorePages = false;
 							lastItem = true;
 						}
 						string dose = "";
-						if (dc.Contains("Minum ") & dd.Contains("ml"))
+						if (way9.Contains("Minum ") & unit9.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(fXc08gaSHt5f.Text) / Conversions.ToDouble(pz0K3EqcMr1pa.Text);
+							double amount = Conversions.ToDouble(doseTextBox9.Text) / Conversions.ToDouble(strengthTextBox9.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (dc.Contains("Sapu "))
+						else if (way9.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(fXc08gaSHt5f.Text) / Conversions.ToDouble(pz0K3EqcMr1pa.Text);
+							double amount = Conversions.ToDouble(doseTextBox9.Text) / Conversions.ToDouble(strengthTextBox9.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(Bq6jg.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(dc + dose + dd + gn9SxDi6Lf4.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(mJt6ps1DSfk0e7, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + Wt3nq9Nn7Soij.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox9.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way9 + dose + unit9 + timesTextBox9.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note9, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox9.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
@@ -349,31 +349,31 @@ namespace MedicineLabels
 					case 10:
 					{
 						string dose = "";
-						if (Wem65KinB.Contains("Minum ") & Hid6pN1.Contains("ml"))
+						if (way10.Contains("Minum ") & unit10.Contains("ml"))
 						{
-							double amount = Conversions.ToDouble(acp.Text) / Conversions.ToDouble(Qpe65.Text);
+							double amount = Conversions.ToDouble(doseTextBox10.Text) / Conversions.ToDouble(strengthTextBox10.Text);
 							dose = Conversions.ToString(Math.Round(amount, 1));
 						}
-						else if (Wem65KinB.Contains("Sapu "))
+						else if (way10.Contains("Sapu "))
 						{
 							dose = "";
 						}
 						else
 						{
-							double amount = Conversions.ToDouble(acp.Text) / Conversions.ToDouble(Qpe65.Text);
+							double amount = Conversions.ToDouble(doseTextBox10.Text) / Conversions.ToDouble(strengthTextBox10.Text);
 							dose = FormatDoseFraction(amount);
 						}
-						e.Graphics.DrawString(Xr4zi3Lj.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
-						e.Graphics.DrawString(Wem65KinB + dose + Hid6pN1 + eE_1sr5Bg.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
-						e.Graphics.DrawString(bb0CKn, boldFont, Brushes.Black, noteBox, centerFormat);
-						e.Graphics.DrawString("Jumlah: " + acv.Text, boldFont, Brushes.Black, totalBox, leftFormat);
+						e.Graphics.DrawString(medicineTextBox10.Text, boldFont, Brushes.Black, medicineBox, centerFormat);
+						e.Graphics.DrawString(way10 + dose + unit10 + timesTextBox10.Text + " kali sehari", largeFont, Brushes.Black, doseBox, centerFormat);
+						e.Graphics.DrawString(note10, boldFont, Brushes.Black, noteBox, centerFormat);
+						e.Graphics.DrawString("Jumlah: " + totalTextBox10.Text, boldFont, Brushes.Black, totalBox, leftFormat);
 						e.Graphics.DrawString("UBAT TERKAWAL", warningFont, Brushes.Black, controlledBox, leftFormat);
 						e.Graphics.DrawString("JAUHI DARIPADA KANAK - KANAK", smallFont, Brushes.Black, keepAwayBox, leftFormat);
 						break;
 					}
 				}
-				Kjd02kPosMm4 += 1;
-				if (Kjd02kPosMm4 <= 10 & !lastItem)
+				labelNumber += 1;
+				if (labelNumber <= 10 & !lastItem)
 				{
 					e.HasMorePages = true;
 				}

@@ -7,17 +7,17 @@ namespace MedicineLabels
 {
 	public partial class LabelPrintForm
 	{
-		internal TextBox aer, Fgt90kDec, cc4A1Kmpgp0R8, aaw;
-		internal DateTimePicker Dx0_zQs9py1;
-		internal TextBox adh, Bew60Cw, adi, ex0RSfp17MymXd, pd0JQ, Nep1c5zR, adg, adk, Bq6jg, Xr4zi3Lj;
-		internal TextBox acb, gj0ZE, Jke5to1M, Gyf7o2Aznx9Ng, Wca7cX2gf0fH, acn, aco, Fiy8z3gC1Qqqa, fXc08gaSHt5f, acp;
-		internal TextBox abx, yTc4ns8F6pXpq, adj, jLk6_r2TfYq9dz, aci, acj, nKf5qe1AEbf7_, bLy4d8DnJc5, pz0K3EqcMr1pa, Qpe65;
-		internal TextBox aca, Ls3sa, Leg8dw5H, yg3M6cBmE7isfL, cx0DkXj6nw4R, Ei1orMe53y_PW, acq, jp4P1fJqQ6rpm, gn9SxDi6Lf4, eE_1sr5Bg;
-		internal TextBox abz, db5W0rFcya6Yg, Fe5bo3EwNa1e2f, mf1EYw, qJi1Rw8m0BcmP, Cf3mq9Jc, act, acu, Wt3nq9Nn7Soij, acv;
-		private string ky4Z8jMsE1, ip3TX2pdc, gKs45jMbke, cx, Tn6n3, pFg1Z6ei3no, da, D_j3f1B, dc, Wem65KinB;
-		private string sm9KL2ok1rdJY, Rda2g4Nt7, Az5gx6tZxnB3, cy, Cc1xdE, cz, w_8ScCm1X6agyK, db, dd, Hid6pN1;
-		private string ny8L5Njxwk7, ma9Ai2RzqTr, cs, gBp86c, Nkg2bE5fT, tx9Zo7RgdT, ct, dt8Md, mJt6ps1DSfk0e7, bb0CKn;
-		private int Kjd02kPosMm4;
+		internal TextBox labelHeightTextBox, labelWidthTextBox, headerTextBox, patientNameTextBox;
+		internal DateTimePicker datePicker;
+		internal TextBox medicineTextBox1, medicineTextBox2, medicineTextBox3, medicineTextBox4, medicineTextBox5, medicineTextBox6, medicineTextBox7, medicineTextBox8, medicineTextBox9, medicineTextBox10;
+		internal TextBox doseTextBox1, doseTextBox2, doseTextBox3, doseTextBox4, doseTextBox5, doseTextBox6, doseTextBox7, doseTextBox8, doseTextBox9, doseTextBox10;
+		internal TextBox strengthTextBox1, strengthTextBox2, strengthTextBox3, strengthTextBox4, strengthTextBox5, strengthTextBox6, strengthTextBox7, strengthTextBox8, strengthTextBox9, strengthTextBox10;
+		internal TextBox timesTextBox1, timesTextBox2, timesTextBox3, timesTextBox4, timesTextBox5, timesTextBox6, timesTextBox7, timesTextBox8, timesTextBox9, timesTextBox10;
+		internal TextBox totalTextBox1, totalTextBox2, totalTextBox3, totalTextBox4, totalTextBox5, totalTextBox6, totalTextBox7, totalTextBox8, totalTextBox9, totalTextBox10;
+		private string way1, way2, way3, way4, way5, way6, way7, way8, way9, way10;
+		private string unit1, unit2, unit3, unit4, unit5, unit6, unit7, unit8, unit9, unit10;
+		private string note1, note2, note3, note4, note5, note6, note7, note8, note9, note10;
+		private int labelNumber;
 		internal readonly TextBox[] names, doses, strengths, times, totals;
 		internal readonly TextBox[] notes = new TextBox[10];
 		internal readonly ComboBox[] ways = new ComboBox[10], units = new ComboBox[10];
@@ -29,17 +29,17 @@ namespace MedicineLabels
 			Text = "Cetak Label Ubat";
 			ClientSize = new Size(770, 490);
 			string[] captions = { "Tinggi label (mm)", "Lebar label (mm)", "Tajuk label", "Nama pesakit", "Tarikh" };
-			Control[] fields = { aer = new TextBox { Text = "50" }, Fgt90kDec = new TextBox { Text = "80" }, cc4A1Kmpgp0R8 = new TextBox(), aaw = new TextBox(), Dx0_zQs9py1 = new DateTimePicker() };
+			Control[] fields = { labelHeightTextBox = new TextBox { Text = "50" }, labelWidthTextBox = new TextBox { Text = "80" }, headerTextBox = new TextBox(), patientNameTextBox = new TextBox(), datePicker = new DateTimePicker() };
 			for (int i = 0; i < fields.Length; i++)
 			{
 				Place(new Label { Text = captions[i] }, 10, 10 + i * 27, 120);
 				Place(fields[i], 130, 10 + i * 27, i < 2 ? 60 : 300);
 			}
-			names = new[] { adh = new TextBox(), Bew60Cw = new TextBox(), adi = new TextBox(), ex0RSfp17MymXd = new TextBox(), pd0JQ = new TextBox(), Nep1c5zR = new TextBox(), adg = new TextBox(), adk = new TextBox(), Bq6jg = new TextBox(), Xr4zi3Lj = new TextBox() };
-			doses = new[] { acb = new TextBox(), gj0ZE = new TextBox(), Jke5to1M = new TextBox(), Gyf7o2Aznx9Ng = new TextBox(), Wca7cX2gf0fH = new TextBox(), acn = new TextBox(), aco = new TextBox(), Fiy8z3gC1Qqqa = new TextBox(), fXc08gaSHt5f = new TextBox(), acp = new TextBox() };
-			strengths = new[] { abx = new TextBox(), yTc4ns8F6pXpq = new TextBox(), adj = new TextBox(), jLk6_r2TfYq9dz = new TextBox(), aci = new TextBox(), acj = new TextBox(), nKf5qe1AEbf7_ = new TextBox(), bLy4d8DnJc5 = new TextBox(), pz0K3EqcMr1pa = new TextBox(), Qpe65 = new TextBox() };
-			times = new[] { aca = new TextBox(), Ls3sa = new TextBox(), Leg8dw5H = new TextBox(), yg3M6cBmE7isfL = new TextBox(), cx0DkXj6nw4R = new TextBox(), Ei1orMe53y_PW = new TextBox(), acq = new TextBox(), jp4P1fJqQ6rpm = new TextBox(), gn9SxDi6Lf4 = new TextBox(), eE_1sr5Bg = new TextBox() };
-			totals = new[] { abz = new TextBox(), db5W0rFcya6Yg = new TextBox(), Fe5bo3EwNa1e2f = new TextBox(), mf1EYw = new TextBox(), qJi1Rw8m0BcmP = new TextBox(), Cf3mq9Jc = new TextBox(), act = new TextBox(), acu = new TextBox(), Wt3nq9Nn7Soij = new TextBox(), acv = new TextBox() };
+			names = new[] { medicineTextBox1 = new TextBox(), medicineTextBox2 = new TextBox(), medicineTextBox3 = new TextBox(), medicineTextBox4 = new TextBox(), medicineTextBox5 = new TextBox(), medicineTextBox6 = new TextBox(), medicineTextBox7 = new TextBox(), medicineTextBox8 = new TextBox(), medicineTextBox9 = new TextBox(), medicineTextBox10 = new TextBox() };
+			doses = new[] { doseTextBox1 = new TextBox(), doseTextBox2 = new TextBox(), doseTextBox3 = new TextBox(), doseTextBox4 = new TextBox(), doseTextBox5 = new TextBox(), doseTextBox6 = new TextBox(), doseTextBox7 = new TextBox(), doseTextBox8 = new TextBox(), doseTextBox9 = new TextBox(), doseTextBox10 = new TextBox() };
+			strengths = new[] { strengthTextBox1 = new TextBox(), strengthTextBox2 = new TextBox(), strengthTextBox3 = new TextBox(), strengthTextBox4 = new TextBox(), strengthTextBox5 = new TextBox(), strengthTextBox6 = new TextBox(), strengthTextBox7 = new TextBox(), strengthTextBox8 = new TextBox(), strengthTextBox9 = new TextBox(), strengthTextBox10 = new TextBox() };
+			times = new[] { timesTextBox1 = new TextBox(), timesTextBox2 = new TextBox(), timesTextBox3 = new TextBox(), timesTextBox4 = new TextBox(), timesTextBox5 = new TextBox(), timesTextBox6 = new TextBox(), timesTextBox7 = new TextBox(), timesTextBox8 = new TextBox(), timesTextBox9 = new TextBox(), timesTextBox10 = new TextBox() };
+			totals = new[] { totalTextBox1 = new TextBox(), totalTextBox2 = new TextBox(), totalTextBox3 = new TextBox(), totalTextBox4 = new TextBox(), totalTextBox5 = new TextBox(), totalTextBox6 = new TextBox(), totalTextBox7 = new TextBox(), totalTextBox8 = new TextBox(), totalTextBox9 = new TextBox(), totalTextBox10 = new TextBox() };
 			string[] headings = { "Ubat", "Cara", "Dos", "Unit", "Kekuatan", "Kali sehari", "Catatan", "Jumlah" };
 			int[] widths = { 150, 80, 50, 60, 60, 60, 170, 60 };
 			for (int i = 0; i < names.Length; i++)
@@ -62,7 +62,7 @@ namespace MedicineLabels
 			Place(printButton, 10, 450, 100);
 			printButton.Click += printButton_Click;
 			printDocument.PrintPage += DrawInHundredthsOfAnInch;
-			printDocument.PrintPage += Bet1aP8rA2q;
+			printDocument.PrintPage += printDocument_PrintPage;
 		}
 
 		private void Place(Control control, int x, int y, int width)
@@ -84,37 +84,37 @@ namespace MedicineLabels
 
 		private void printButton_Click(object sender, EventArgs e)
 		{
-			ky4Z8jMsE1 = ways[0].Text;
-			ip3TX2pdc = ways[1].Text;
-			gKs45jMbke = ways[2].Text;
-			cx = ways[3].Text;
-			Tn6n3 = ways[4].Text;
-			pFg1Z6ei3no = ways[5].Text;
-			da = ways[6].Text;
-			D_j3f1B = ways[7].Text;
-			dc = ways[8].Text;
-			Wem65KinB = ways[9].Text;
-			sm9KL2ok1rdJY = units[0].Text;
-			Rda2g4Nt7 = units[1].Text;
-			Az5gx6tZxnB3 = units[2].Text;
-			cy = units[3].Text;
-			Cc1xdE = units[4].Text;
-			cz = units[5].Text;
-			w_8ScCm1X6agyK = units[6].Text;
-			db = units[7].Text;
-			dd = units[8].Text;
-			Hid6pN1 = units[9].Text;
-			ny8L5Njxwk7 = notes[0].Text;
-			ma9Ai2RzqTr = notes[1].Text;
-			cs = notes[2].Text;
-			gBp86c = notes[3].Text;
-			Nkg2bE5fT = notes[4].Text;
-			tx9Zo7RgdT = notes[5].Text;
-			ct = notes[6].Text;
-			dt8Md = notes[7].Text;
-			mJt6ps1DSfk0e7 = notes[8].Text;
-			bb0CKn = notes[9].Text;
-			Kjd02kPosMm4 = 1;
+			way1 = ways[0].Text;
+			way2 = ways[1].Text;
+			way3 = ways[2].Text;
+			way4 = ways[3].Text;
+			way5 = ways[4].Text;
+			way6 = ways[5].Text;
+			way7 = ways[6].Text;
+			way8 = ways[7].Text;
+			way9 = ways[8].Text;
+			way10 = ways[9].Text;
+			unit1 = units[0].Text;
+			unit2 = units[1].Text;
+			unit3 = units[2].Text;
+			unit4 = units[3].Text;
+			unit5 = units[4].Text;
+			unit6 = units[5].Text;
+			unit7 = units[6].Text;
+			unit8 = units[7].Text;
+			unit9 = units[8].Text;
+			unit10 = units[9].Text;
+			note1 = notes[0].Text;
+			note2 = notes[1].Text;
+			note3 = notes[2].Text;
+			note4 = notes[3].Text;
+			note5 = notes[4].Text;
+			note6 = notes[5].Text;
+			note7 = notes[6].Text;
+			note8 = notes[7].Text;
+			note9 = notes[8].Text;
+			note10 = notes[9].Text;
+			labelNumber = 1;
 			printDocument.Print();
 		}
 	}

@@ -19,8 +19,8 @@ public class LabelPrintFormTests
 	static LabelPrintForm Fill(params string[][] rows)
 	{
 		var form = new LabelPrintForm();
-		form.cc4A1Kmpgp0R8.Text = "Klinik Sihat";
-		form.aaw.Text = "Ali bin Abu";
+		form.headerTextBox.Text = "Klinik Sihat";
+		form.patientNameTextBox.Text = "Ali bin Abu";
 		for (int i = 0; i < rows.Length; i++)
 		{
 			Control[] row = { form.names[i], form.ways[i], form.doses[i], form.units[i], form.strengths[i], form.times[i], form.notes[i], form.totals[i] };
