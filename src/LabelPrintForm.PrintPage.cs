@@ -21,7 +21,6 @@ namespace MedicineLabels
 				double scaleY = (Conversions.ToDouble(labelHeightTextBox.Text) - 2.0) / 25.4 * 100.0 / baseHeight;
 				double scaleX = (Conversions.ToDouble(labelWidthTextBox.Text) - 2.0) / 25.4 * 100.0 / baseWidth;
 				double scale = (scaleY + scaleX) / 2.0;
-				string header = headerTextBox.Text;
 				bool lastItem = false;
 				var normalSize = (float)Math.Round(8.0 * scale);
 				var largeSize = (float)Math.Round(13.0 * scale);
@@ -59,7 +58,7 @@ namespace MedicineLabels
 				e.Graphics.DrawRectangle(Pens.Black, noteFrame);
 				e.Graphics.DrawRectangle(Pens.White, noteBox);
 				e.Graphics.DrawRectangle(Pens.White, totalBox);
-				e.Graphics.DrawString(header, italicFont, Brushes.Black, borderBox, centerFormat);
+				e.Graphics.DrawString(headerTextBox.Text, italicFont, Brushes.Black, borderBox, centerFormat);
 				e.Graphics.DrawString("NAMA : " + patientNameTextBox.Text, boldFont, Brushes.Black, nameBox, leftFormat);
 				e.Graphics.DrawString("TARIKH : " + datePicker.Value.ToString("dd MMMM yyyy"), boldFont, Brushes.Black, dateBox, leftFormat);
 				switch (labelNumber)
@@ -404,27 +403,27 @@ namespace MedicineLabels
 			value = Math.Round(value, 2);
 			if (value % 1.0 == 0.5)
 			{
-				if (!(value < 1.0))
+				if (value >= 1.0)
 				{
 					return string.Format("{0} ½", Math.Floor(value));
 				}
-				return string.Format("½", Math.Floor(value));
+				return "½";
 			}
 			if (value % 1.0 == 0.75)
 			{
-				if (!(value < 1.0))
+				if (value >= 1.0)
 				{
 					return string.Format("{0} ¾", Math.Floor(value));
 				}
-				return string.Format("¾", Math.Floor(value));
+				return "¾";
 			}
 			if (value % 1.0 == 0.25)
 			{
-				if (!(value < 1.0))
+				if (value >= 1.0)
 				{
 					return string.Format("{0} ¼", Math.Floor(value));
 				}
-				return string.Format("¼", Math.Floor(value));
+				return "¼";
 			}
 			return value.ToString();
 		}
